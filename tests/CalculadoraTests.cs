@@ -53,4 +53,23 @@ public class CalculadoraTests {
         Assert.Equal("-5", Press("N5", "plusMinus"));
         Assert.Equal("5", Press("N5", "plusMinus", "plusMinus"));
     }
+
+    [Fact]
+    public void EscapeQuitsAndOtherFramesDoNot() {
+        var calculator = new GameController_Calculadora();
+        var quit = false;
+        System.Action onQuit = () => quit = true;
+        Application.quitting += onQuit;
+        try {
+            calculator.SendMessage("Update");
+            Assert.False(quit);
+            Input.heldKeys.Add(KeyCode.Escape);
+            calculator.SendMessage("Update");
+            Assert.True(quit);
+        }
+        finally {
+            Input.heldKeys.Clear();
+            Application.quitting -= onQuit;
+        }
+    }
 }
