@@ -28,8 +28,8 @@ public class GameController_Calculadora : MonoBehaviour {
     }
 
     public void iAddition(){
-        // float.Parse uses the current culture, so the comma added by Dec only parses where comma
-        // is the decimal separator. Throws on an empty display, e.g. two operators in a row.
+        // float.Parse uses the current culture, as Dec does for the decimal separator. Throws on an
+        // empty display, e.g. two operators in a row.
         num1 = float.Parse(resultext.text);
         operation = "+";
         resultext.text = "";
@@ -173,9 +173,10 @@ public class GameController_Calculadora : MonoBehaviour {
     }
 
     public void Dec() {
-        // Only one decimal comma is allowed per number.
-        if(!resultext.text.Contains(",")) {
-            resultext.text = resultext.text + ",";
+        // Only one decimal separator, the current culture's, is allowed per number.
+        string separator = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
+        if(!resultext.text.Contains(separator)) {
+            resultext.text = resultext.text + separator;
         }
     }
 

@@ -72,4 +72,19 @@ public class CalculadoraTests {
             Application.quitting -= onQuit;
         }
     }
+
+    [Theory]
+    [InlineData("")]
+    [InlineData("es-ES")]
+    public void DecimalWorksInCulture(string culture) {
+        var previous = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo(culture);
+        try {
+            Assert.Equal("9", Press("N4", "Dec", "N5", "iMultiplication", "N2", "Equals"));
+            Assert.Equal(4.5f.ToString(), Press("N4", "Dec", "N5", "Dec"));
+        }
+        finally {
+            CultureInfo.CurrentCulture = previous;
+        }
+    }
 }
