@@ -52,7 +52,7 @@ public class GameController_Calculadora : MonoBehaviour {
     public void N1() {
         // A lone "0" is replaced rather than extended, so the display never shows a leading zero
         // like "07".
-        if(resultext.text == System.Convert.ToString("0")) {
+        if(resultext.text == "0") {
             resultext.text = "1";
         }
         else {
@@ -60,7 +60,7 @@ public class GameController_Calculadora : MonoBehaviour {
         }
     }
     public void N2() {
-        if( resultext.text == System.Convert.ToString("0")) {
+        if( resultext.text == "0") {
             resultext.text = "2";
         }
         else {
@@ -68,7 +68,7 @@ public class GameController_Calculadora : MonoBehaviour {
         }
     }
     public void N3() {
-        if( resultext.text == System.Convert.ToString("0")) {
+        if( resultext.text == "0") {
             resultext.text = "3";
         }
         else {
@@ -76,7 +76,7 @@ public class GameController_Calculadora : MonoBehaviour {
         }
     }
     public void N4() {
-        if( resultext.text == System.Convert.ToString("0")) {
+        if( resultext.text == "0") {
             resultext.text = "4";
         }
         else {
@@ -84,7 +84,7 @@ public class GameController_Calculadora : MonoBehaviour {
         }
     }
     public void N5() {
-        if( resultext.text == System.Convert.ToString("0")) {
+        if( resultext.text == "0") {
             resultext.text = "5";
         }
         else {
@@ -92,7 +92,7 @@ public class GameController_Calculadora : MonoBehaviour {
         }
     }
     public void N6() {
-        if( resultext.text == System.Convert.ToString("0")) {
+        if( resultext.text == "0") {
             resultext.text = "6";
         }
         else {
@@ -100,7 +100,7 @@ public class GameController_Calculadora : MonoBehaviour {
         }
     }
     public void N7() {
-        if( resultext.text == System.Convert.ToString("0")) {
+        if( resultext.text == "0") {
             resultext.text = "7";
         }
         else {
@@ -108,7 +108,7 @@ public class GameController_Calculadora : MonoBehaviour {
         }
     }
     public void N8() {
-        if( resultext.text == System.Convert.ToString("0")) {
+        if( resultext.text == "0") {
             resultext.text = "8";
         }
         else {
@@ -116,7 +116,7 @@ public class GameController_Calculadora : MonoBehaviour {
         }
     }
     public void N9() {
-        if( resultext.text == System.Convert.ToString("0")) {
+        if( resultext.text == "0") {
             resultext.text = "9";
         }
         else {
@@ -124,7 +124,7 @@ public class GameController_Calculadora : MonoBehaviour {
         }
     }
     public void N0() {
-        if( resultext.text == System.Convert.ToString("0")) {
+        if( resultext.text == "0") {
             resultext.text = "0";
         }
         else {
